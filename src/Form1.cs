@@ -697,26 +697,34 @@ namespace EasyHTMLIndexer
 			this.openFile1.FileName = "";
 			if (this.openFile1.ShowDialog() == DialogResult.OK)
 			{
-				FileInfo fInfo = new FileInfo(this.openFile1.FileName);
-				// Strip the extension to get a default title. For example, "index.html" has
-				// extension ".html" of length 5, which leaves "index".
-				System.Int32 iLength = fInfo.Extension.Length;
-				System.String sFileName = fInfo.Name.Remove(fInfo.Name.Length - iLength, iLength);
-				// The new row's number is the count before adding plus one.
-				ListViewItem lItem = this.listView1.Items.Add(Convert.ToString(this.listView1.Items.Count+1));
-				lItem.SubItems.Add(sFileName);											// filename not ext
-				lItem.SubItems.Add(fInfo.Name);											// filename
-				lItem.SubItems.Add("Main");												// group
-				lItem.SubItems.Add("\\");												// location
-				// FileInfo.Length is the size in bytes.
-				lItem.SubItems.Add(Convert.ToString(fInfo.Length));						// size
-				lItem.SubItems.Add(fInfo.Extension);									// extension
-				this.lblCount.Text = "Indexed Files  [ " + this.listView1.Items.Count + " ]";
+				AddFile(new FileInfo(this.openFile1.FileName), "\\");
 			}
 			else
 			{
 				MessageBox.Show("You did not select a file to add to the project","Error Adding :",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
+		}
+
+		/// <summary>
+		/// Adds one file as a row of the list, at the given location ("\\" = top folder).
+		/// </summary>
+		public void AddFile(FileInfo fInfo, string location)
+		{
+			// Strip the extension to get a default title. For example, "index.html" has
+			// extension ".html" of length 5, which leaves "index".
+			System.Int32 iLength = fInfo.Extension.Length;
+			System.String sFileName = fInfo.Name.Remove(fInfo.Name.Length - iLength, iLength);
+			// The new row's number is the count before adding plus one.
+			ListViewItem lItem = this.listView1.Items.Add(Convert.ToString(this.listView1.Items.Count+1));
+			lItem.SubItems.Add(sFileName);											// filename not ext
+			lItem.SubItems.Add(fInfo.Name);											// filename
+			lItem.SubItems.Add("Main");												// group
+			lItem.SubItems.Add(location);											// location
+			// FileInfo.Length is the size in bytes; the column shows kb, rounded up.
+			lItem.SubItems.Add(Convert.ToString((fInfo.Length + 1023) / 1024));		// size
+			lItem.SubItems.Add(fInfo.Extension);									// extension
+			lItem.SubItems.Add("");													// description
+			this.lblCount.Text = "Indexed Files  [ " + this.listView1.Items.Count + " ]";
 		}
 
 		private void lnkFolder_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -830,7 +838,7 @@ namespace EasyHTMLIndexer
 					// part. For example, "C:\Site\Data.IND" splits into "C:", "Site" and
 					// "Data.IND"; removing those 8 characters leaves "C:\Site\".
 					string strChar = LoadedFile;
-					char [] cDelimiter = {'\\'};
+					char [] cDelimiter = {'\\', Path.DirectorySeparatorChar};
 					string [] strWords = strChar.Split(cDelimiter);
 					int iCounter = strWords.Length;
 
