@@ -90,6 +90,9 @@ namespace EasyHTMLIndexer.Tests
 		/// <summary>Clicks the list's context-menu item with this text.</summary>
 		public void Menu(string text)
 		{
+			// A right-click on the list makes the main window the active one.
+			Main.Activate();
+			Pump(() => Form.ActiveForm == Main);
 			foreach (MenuItem m in Main.contextMenu1.MenuItems)
 			{
 				if (m.Text == text) { m.PerformClick(); return; }
