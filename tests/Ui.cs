@@ -78,9 +78,7 @@ namespace EasyHTMLIndexer.Tests
 		/// <summary>Clicks a named link or button of a form, as the mouse does.</summary>
 		public static void Click(Form form, string name)
 		{
-			// A click on a window makes it the active one.
-			form.Activate();
-			Pump(() => Form.ActiveForm == form);
+			Activate(form);
 			Control c = form.Controls.Find(name, true)[0];
 			if (c is Button) ((Button)c).PerformClick();
 			else typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -90,9 +88,7 @@ namespace EasyHTMLIndexer.Tests
 		/// <summary>Clicks the list's context-menu item with this text.</summary>
 		public void Menu(string text)
 		{
-			// A right-click on the list makes the main window the active one.
-			Main.Activate();
-			Pump(() => Form.ActiveForm == Main);
+			Activate(Main);
 			foreach (MenuItem m in Main.contextMenu1.MenuItems)
 			{
 				if (m.Text == text) { m.PerformClick(); return; }
@@ -100,6 +96,13 @@ namespace EasyHTMLIndexer.Tests
 					if (sub.Text == text) { sub.PerformClick(); return; }
 			}
 			throw new ArgumentException(text);
+		}
+
+		/// <summary>A click on a window, or a right-click on its list, makes it the active one.</summary>
+		static void Activate(Form form)
+		{
+			form.Activate();
+			Pump(() => Form.ActiveForm == form);
 		}
 
 		/// <summary>The open form of this type, the latest one.</summary>
