@@ -1016,9 +1016,19 @@ namespace EasyHTMLIndexer
 				frmedit.txtDescription.Text = this.listView1.Items[i].SubItems[7].Text;
 
 				// Load combo box :
-				// frmGroup's constructor reads the group list from Options\Groups.DAT beside the
-				// executable. Each line is one group, and a missing file throws out of this method.
 				frmGroup frm = new frmGroup();
+				frm.cmbGroup.Items.Clear();
+				// The group list is read from Options\Groups.DAT beside the executable. Each line
+				// is one group, and a missing file throws out of this method.
+				string fStrName = Application.StartupPath + "\\Options\\Groups.DAT";
+				using(StreamReader sr = new StreamReader(fStrName)) 
+				{
+					System.String line="";
+					while ((line = sr.ReadLine()) != null) 
+					{
+						frm.cmbGroup.Items.Add(line);
+					}
+				}				
 				// Groups are copied one at a time by selecting each index and reading back the
 				// combo's Text.
 				for (int loop=0; loop <= frm.cmbGroup.Items.Count-1; loop++)
