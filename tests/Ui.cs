@@ -153,9 +153,10 @@ namespace EasyHTMLIndexer.Tests
 		/// <summary>Opens a project of these lines through Open Project.</summary>
 		public string Project(params string[] lines)
 		{
-			Answers(Ind(lines));
+			string ind = Ind(lines);
+			Answers(ind);
 			Click(Main, "lnkOpen");
-			return Path.Combine(Dir, "Data.IND");
+			return ind;
 		}
 
 		public string File1(string name, int bytes)
