@@ -79,7 +79,7 @@ namespace EasyHTMLIndexer.Tests
 		public static void Click(Form form, string name)
 		{
 			Activate(form);
-			Control c = form.Controls.Find(name, true)[0];
+			Control c = Get<Control>(form, name);
 			if (c is Button) ((Button)c).PerformClick();
 			else typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(c, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)c).Links[0]) });
