@@ -520,6 +520,7 @@ namespace EasyHTMLIndexer
 			if(this.txtFooter.Text=="")
 			{
 				//no footer file to write
+				f.WriteLine("</blockquote></blockquote>");
 			}
 			else	f.WriteLine("<br></blockquote></blockquote><p align=Left><font face=Arial size=2>"+this.txtFooter.Text+"</font></p>");
 			//add in the end of page
@@ -587,6 +588,7 @@ namespace EasyHTMLIndexer
 			if(this.txtFooter.Text=="")
 			{
 				//no footer file to write
+				f.WriteLine("</blockquote></blockquote>");
 			}
 			else	f.WriteLine("<br></blockquote></blockquote><p align=Left><font face=Arial size=2>"+this.txtFooter.Text+"</font></p>");
 			//add in the end of page

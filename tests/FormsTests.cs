@@ -26,7 +26,7 @@ namespace EasyHTMLIndexer.Tests
 		{
 			Project(A, B, C, D);
 			string map = Export(true);
-			Assert.Contains("</blockquote><b>Main</b><br><blockquote>\n<a href=\"a.htm\" >a</a>\n<br>\n<a href=\"docs\\d.htm\" >d</a>\n - <i>about d</i>\n<br>\n</font></p>", map);
+			Assert.Contains("</blockquote><b>Main</b><br><blockquote>\n<a href=\"a.htm\" >a</a>\n<br>\n<a href=\"docs\\d.htm\" >d</a>\n - <i>about d</i>\n<br>\n</blockquote></blockquote>\n</font></p>", map);
 			Assert.DoesNotContain("b.htm", map);
 			Assert.DoesNotContain("c.htm", map);
 			Assert.DoesNotContain("<link", map);
