@@ -771,6 +771,8 @@ namespace EasyHTMLIndexer
 					// it untouched and saves nothing.
 					File.Delete(strFilename);
 					StreamWriter sw = File.CreateText(strFilename);
+					try
+					{//the writer is closed below even when a list row throws
 					for(int i=0; i<=this.listView1.Items.Count-1; i++)
 					{
 						string Col1 = this.listView1.Items[i].SubItems[1].Text;
@@ -792,7 +794,11 @@ namespace EasyHTMLIndexer
 						sw.WriteLine(Col1+","+Col2+","+Col3+","+Col4+","+Col5+","+Col6+","+Col7+","+curStrike);
 					}
 					sw.Flush();
+					}
+					finally
+					{
 					sw.Close();
+					}
 					MessageBox.Show("The project has been saved to : " + strFilename,"Save Data :",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				}
 				else
@@ -802,6 +808,8 @@ namespace EasyHTMLIndexer
 			else
 			{
 				StreamWriter sw = File.CreateText(strFilename);
+				try
+				{//the writer is closed below even when a list row throws
 				for(int i=0; i<=this.listView1.Items.Count-1; i++)
 				{
 					string Col1 = this.listView1.Items[i].SubItems[1].Text;
@@ -819,7 +827,11 @@ namespace EasyHTMLIndexer
 					sw.WriteLine(Col1+","+Col2+","+Col3+","+Col4+","+Col5+","+Col6+","+Col7+","+curStrike);
 				}
 				sw.Flush();
+				}
+				finally
+				{
 				sw.Close();
+				}
 				MessageBox.Show("The project has been saved to : " + strFilename,"Save Data :",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
 		}

@@ -449,6 +449,8 @@ namespace EasyHTMLIndexer
 				File.Delete(FileList);
 			}
 			StreamWriter f = File.CreateText(FileList);
+			try
+			{//the writer is closed below even when a list row throws
 
 			//add in the  header data
 			f.WriteLine("<html><head>");
@@ -526,7 +528,11 @@ namespace EasyHTMLIndexer
 			//add in the end of page
 			f.WriteLine("</font></p>");
 			f.WriteLine("</body></html>");
+			}
+			finally
+			{
 			f.Close();
+			}
 
 			MessageBox.Show("The Site Map file has been saved to the following location :\r\n\r\n" 
 				+ FileList , "Saved :", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -540,6 +546,8 @@ namespace EasyHTMLIndexer
 				File.Delete(FileList);
 			}
 			StreamWriter f = File.CreateText(FileList);
+			try
+			{//the writer is closed below even when a list row throws
 
 			//add in the  header data
 			f.WriteLine("<html><head>");
@@ -594,7 +602,11 @@ namespace EasyHTMLIndexer
 			//add in the end of page
 			f.WriteLine("</font></p>");
 			f.WriteLine("</body></html>");
+			}
+			finally
+			{
 			f.Close();
+			}
 
 			MessageBox.Show("The Site Map file has been saved to the following location :\r\n\r\n" 
 				+ FileList , "Saved :", MessageBoxButtons.OK, MessageBoxIcon.Information);
