@@ -754,7 +754,7 @@ namespace EasyHTMLIndexer
 			this.saveFile.FileName = "Data.IND";
 			if(this.saveFile.ShowDialog()==DialogResult.OK)
 			{
-				strFilename = this.saveFile.FileName.ToString();
+				strFilename = this.saveFile.FileName;
 			}
 			else
 			{
@@ -849,13 +849,12 @@ namespace EasyHTMLIndexer
 					// Derive the project's folder from the file path by cutting off the last path
 					// part. For example, "C:\Site\Data.IND" splits into "C:", "Site" and
 					// "Data.IND"; removing those 8 characters leaves "C:\Site\".
-					string strChar = LoadedFile;
 					char [] cDelimiter = {'\\', Path.DirectorySeparatorChar};
-					string [] strWords = strChar.Split(cDelimiter);
+					string [] strWords = LoadedFile.Split(cDelimiter);
 					int iCounter = strWords.Length;
 
 					int iLength;
-					iLength = (strWords[iCounter-1]).ToString().Length;
+					iLength = strWords[iCounter-1].Length;
 					// LoadedFolder keeps its trailing backslash.
 					LoadedFolder = LoadedFile.Remove(LoadedFile.Length - iLength,iLength);
 
@@ -867,12 +866,11 @@ namespace EasyHTMLIndexer
 						// Read and display and store each line within the file
 						while ((line = sr.ReadLine()) != null) 
 						{
-							string str = line;
 							char[] del = {','};
 							// Each line must hold at least 8 comma-separated fields in the order
 							// SaveData writes them. A shorter line throws here, and the catch
 							// below reports it, so rows read before that line stay in the list.
-							string [] words = str.Split(del);
+							string [] words = line.Split(del);
 							
 							// Row numbers restart at 1 because the list was cleared just above;
 							// the saved file holds no numbers of its own.
