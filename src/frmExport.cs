@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using System.Security.Principal;
 
 
 namespace EasyHTMLIndexer
@@ -499,11 +498,11 @@ namespace EasyHTMLIndexer
 							{//no pic required
 							}
 							else		f.Write("<img src=\"" + this.txtPic.Text + "\" > ");
-							string Path=frm.listView1.Items[y].SubItems[4].Text + frm.listView1.Items[y].SubItems[2].Text;
+							string FilePath=frm.listView1.Items[y].SubItems[4].Text + frm.listView1.Items[y].SubItems[2].Text;
 							// Drops the first character of folder plus file name to form a
 							// relative link. For example, "\docs\" + "a.htm" gives "docs\a.htm".
 							// An empty combined string throws here.
-							string URL = Path.Remove(0,1);
+							string URL = FilePath.Remove(0,1);
 							// Column 1 is the link text and column 7 the optional description.
 							f.WriteLine("<a href=\""+URL+"\" >"+frm.listView1.Items[y].SubItems[1].Text+"</a>");
 							if(this.ckbDescription.Checked)
@@ -563,7 +562,6 @@ namespace EasyHTMLIndexer
 			}
 			else	f.WriteLine("<p align=Left><font face=Arial size=2>"+this.txtHeader.Text+"</font></p>");
 
-			int Count = groupForm.cmbGroup.Items.Count-1;
 			f.WriteLine("<blockquote><blockquote><p align=Left><font face=Arial size=2>");
 			for(int y =0; y <= frm.listView1.Items.Count-1 ; y++)
 			{//loop thru all items in list
@@ -578,9 +576,9 @@ namespace EasyHTMLIndexer
 					{//no pic required
 					}
 					else		f.Write("<img src=\"" + this.txtPic.Text + "\" > ");
-					string Path=frm.listView1.Items[y].SubItems[4].Text + frm.listView1.Items[y].SubItems[2].Text;
+					string FilePath=frm.listView1.Items[y].SubItems[4].Text + frm.listView1.Items[y].SubItems[2].Text;
 					// Same first-character trim as in the grouped export.
-					string URL = Path.Remove(0,1);
+					string URL = FilePath.Remove(0,1);
 					f.WriteLine(" <a href=\""+URL+"\" >"+frm.listView1.Items[y].SubItems[1].Text+"</a>");
 					if(this.ckbDescription.Checked)
 					{
