@@ -26,7 +26,7 @@ namespace EasyHTMLIndexer
 		private System.Windows.Forms.FolderBrowserDialog folderBrowser;
 		private System.Windows.Forms.ImageList imageList1;
 		private System.Windows.Forms.LinkLabel lnkFolder;
-		private System.Windows.Forms.LinkLabel lnkGroup;
+		private System.Windows.Forms.LinkLabel lnkSiteMap;
 		private System.Windows.Forms.LinkLabel lnkDelete;
 		private System.Windows.Forms.LinkLabel linkLabel1;
 		private System.Windows.Forms.LinkLabel linkLabel2;
@@ -97,7 +97,7 @@ namespace EasyHTMLIndexer
 			this.linkLabel2 = new System.Windows.Forms.LinkLabel();
 			this.linkLabel1 = new System.Windows.Forms.LinkLabel();
 			this.lnkDelete = new System.Windows.Forms.LinkLabel();
-			this.lnkGroup = new System.Windows.Forms.LinkLabel();
+			this.lnkSiteMap = new System.Windows.Forms.LinkLabel();
 			this.lnkFolder = new System.Windows.Forms.LinkLabel();
 			this.lnkFile = new System.Windows.Forms.LinkLabel();
 			this.panelRight = new System.Windows.Forms.Panel();
@@ -149,7 +149,7 @@ namespace EasyHTMLIndexer
 			this.panelLeft.Controls.Add(this.linkLabel2);
 			this.panelLeft.Controls.Add(this.linkLabel1);
 			this.panelLeft.Controls.Add(this.lnkDelete);
-			this.panelLeft.Controls.Add(this.lnkGroup);
+			this.panelLeft.Controls.Add(this.lnkSiteMap);
 			this.panelLeft.Controls.Add(this.lnkFolder);
 			this.panelLeft.Controls.Add(this.lnkFile);
 			this.panelLeft.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -363,23 +363,23 @@ namespace EasyHTMLIndexer
 			this.lnkDelete.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.lnkDelete.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDelete_LinkClicked);
 			// 
-			// lnkGroup
+			// lnkSiteMap
 			// 
-			this.lnkGroup.ActiveLinkColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(0)), ((System.Byte)(192)));
-			this.lnkGroup.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.lnkGroup.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.lnkGroup.ImageIndex = 3;
-			this.lnkGroup.ImageList = this.imageList1;
-			this.lnkGroup.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-			this.lnkGroup.LinkColor = System.Drawing.Color.White;
-			this.lnkGroup.Location = new System.Drawing.Point(16, 336);
-			this.lnkGroup.Name = "lnkGroup";
-			this.lnkGroup.Size = new System.Drawing.Size(120, 16);
-			this.lnkGroup.TabIndex = 23;
-			this.lnkGroup.TabStop = true;
-			this.lnkGroup.Text = "Create Site Map";
-			this.lnkGroup.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.lnkGroup.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkGroup_LinkClicked);
+			this.lnkSiteMap.ActiveLinkColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(0)), ((System.Byte)(192)));
+			this.lnkSiteMap.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lnkSiteMap.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lnkSiteMap.ImageIndex = 3;
+			this.lnkSiteMap.ImageList = this.imageList1;
+			this.lnkSiteMap.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+			this.lnkSiteMap.LinkColor = System.Drawing.Color.White;
+			this.lnkSiteMap.Location = new System.Drawing.Point(16, 336);
+			this.lnkSiteMap.Name = "lnkSiteMap";
+			this.lnkSiteMap.Size = new System.Drawing.Size(120, 16);
+			this.lnkSiteMap.TabIndex = 23;
+			this.lnkSiteMap.TabStop = true;
+			this.lnkSiteMap.Text = "Create Site Map";
+			this.lnkSiteMap.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.lnkSiteMap.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSiteMap_LinkClicked);
 			// 
 			// lnkFolder
 			// 
@@ -1097,11 +1097,11 @@ namespace EasyHTMLIndexer
 			catch {}
 		}
 
-		private void lnkGroup_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void lnkSiteMap_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			// The site map is built by a separate form.
-			Form forms = new frmExport();
-			forms.Show();
+			Form frm = new frmExport();
+			frm.Show();
 		}
 
 		private void menuItem1_Click(object sender, System.EventArgs e)

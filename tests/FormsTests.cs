@@ -11,7 +11,7 @@ namespace EasyHTMLIndexer.Tests
 
 		string Export(bool byGroup)
 		{
-			Click(Main, "lnkGroup");
+			Click(Main, "lnkSiteMap");
 			frmExport export = Open<frmExport>();
 			Field<FolderBrowserDialog>(export, "folderBrowser").SelectedPath = Dir;
 			Answers("OK", "OK");
@@ -36,7 +36,7 @@ namespace EasyHTMLIndexer.Tests
 		public void SiteMapInListOrderWritesHeaderFooterCssAndImageWhenSet()
 		{
 			Project(C, B, A);
-			Click(Main, "lnkGroup");
+			Click(Main, "lnkSiteMap");
 			frmExport export = Open<frmExport>();
 			Answers(File1("site.css", 1), File1("dot.gif", 1));
 			Click(export, "lnkFile");
