@@ -37,7 +37,7 @@ namespace EasyHTMLIndexer
 		private System.Windows.Forms.TextBox txtPic;
 		private System.Windows.Forms.LinkLabel cmdOpenPic;
 		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.RadioButton rbtFolder;
+		private System.Windows.Forms.RadioButton rbtList;
 		private System.Windows.Forms.RadioButton rbtGroup;
 
 
@@ -116,7 +116,7 @@ namespace EasyHTMLIndexer
 			this.txtPic = new System.Windows.Forms.TextBox();
 			this.cmdOpenPic = new System.Windows.Forms.LinkLabel();
 			this.label2 = new System.Windows.Forms.Label();
-			this.rbtFolder = new System.Windows.Forms.RadioButton();
+			this.rbtList = new System.Windows.Forms.RadioButton();
 			this.rbtGroup = new System.Windows.Forms.RadioButton();
 			this.chkPic = new System.Windows.Forms.CheckBox();
 			this.openFile1 = new System.Windows.Forms.OpenFileDialog();
@@ -331,14 +331,14 @@ namespace EasyHTMLIndexer
 			this.label2.TabIndex = 3;
 			this.label2.Text = "Sort By :";
 			// 
-			// rbtFolder
+			// rbtList
 			// 
-			this.rbtFolder.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.rbtFolder.Location = new System.Drawing.Point(40, 80);
-			this.rbtFolder.Name = "rbtFolder";
-			this.rbtFolder.Size = new System.Drawing.Size(128, 16);
-			this.rbtFolder.TabIndex = 2;
-			this.rbtFolder.Text = "Order as seen in list";
+			this.rbtList.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.rbtList.Location = new System.Drawing.Point(40, 80);
+			this.rbtList.Name = "rbtList";
+			this.rbtList.Size = new System.Drawing.Size(128, 16);
+			this.rbtList.TabIndex = 2;
+			this.rbtList.Text = "Order as seen in list";
 			// 
 			// rbtGroup
 			// 
@@ -411,7 +411,7 @@ namespace EasyHTMLIndexer
 			this.Controls.Add(this.txtLocation);
 			this.Controls.Add(this.cmdExport);
 			this.Controls.Add(this.label2);
-			this.Controls.Add(this.rbtFolder);
+			this.Controls.Add(this.rbtList);
 			this.Controls.Add(this.rbtGroup);
 			this.Controls.Add(this.label1);
 			this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));

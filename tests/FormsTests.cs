@@ -16,7 +16,7 @@ namespace EasyHTMLIndexer.Tests
 			Field<FolderBrowserDialog>(export, "folderBrowser").SelectedPath = Dir;
 			Answers("OK", "OK");
 			Click(export, "lnkFolder");
-			Get<RadioButton>(export, "rbtFolder").Checked = !byGroup;
+			Get<RadioButton>(export, "rbtList").Checked = !byGroup;
 			Click(export, "cmdExport");
 			return File.ReadAllText(Path.Combine(Dir, "SiteMap.htm"));
 		}
@@ -45,7 +45,7 @@ namespace EasyHTMLIndexer.Tests
 			Get<TextBox>(export, "txtHeader").Text = "Welcome";
 			Get<CheckBox>(export, "ckbDescription").Checked = false;
 			Get<TextBox>(export, "txtLocation").Text = Dir;
-			Get<RadioButton>(export, "rbtFolder").Checked = true;
+			Get<RadioButton>(export, "rbtList").Checked = true;
 			Answers("OK");
 			Click(export, "cmdExport");
 
